@@ -1,0 +1,28 @@
+using Microsoft.AspNetCore.Mvc;
+using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
+using Volo.Abp.AspNetCore.Mvc;
+
+namespace Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelPositioningTunnelGasWidget;
+
+[Widget(ScriptFiles = new[] { "/Components/TunnelPositioning/TunnelPositioningTunnelGasWidget/index.js" },
+    StyleFiles = new[] { "/Components/TunnelPositioning/TunnelPositioningTunnelGasWidget/index.css" })]
+public class TunnelPositioningTunnelGasWidgetViewComponent : AbpViewComponent
+{
+    // Matches the default of the height parameter below; both must be changed together or callers
+    // using the constant get a different size.
+    public const string DefaultHeight = "18rem";
+
+    public async Task<IViewComponentResult> InvokeAsync(string height = "18rem")
+    {
+        var model = new TunnelPositioningTunnelGasWidgetViewModel
+        {
+            Height = height
+        };
+        return View($"~/Components/TunnelPositioning/TunnelPositioningTunnelGasWidget/Default.cshtml", model);
+    }
+}
+
+public class TunnelPositioningTunnelGasWidgetViewModel
+{
+    public string Height { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelUwbOnlinePersonTableHomeWidget;
+
+
+public class TunnelUwbOnlinePersonTableHomeWidgetViewModel
+{
+    public string? Height { get; set; }
+}
