@@ -3,11 +3,7 @@ using System.Security.Cryptography;
 using Volo.Abp.AspNetCore.Mvc.UI.Packages.SignalR;
 using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
 using Volo.Abp;
-using Volo.Abp.ObjectExtending;
 using Zalvotia.Ics.TunnelPositioning.Infos;
-using Zalvotia.Ics.TunnelPositioning.AlarmThresholds;
-using Zalvotia.Ics.Monitor.AlarmRecords;
-using Zalvotia.Ics.Monitor.MonitorPoints;
 using Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelUwbOnlineDeviceTableHomeWidget;
 using Volo.Abp.AspNetCore.Mvc;
 

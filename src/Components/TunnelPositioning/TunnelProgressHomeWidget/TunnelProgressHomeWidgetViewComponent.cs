@@ -2,7 +2,6 @@ using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
 using Zalvotia.Ics.TunnelPositioning.Infos;
 using Microsoft.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
-using Volo.Abp.AspNetCore.Mvc.UI.Packages.ECharts;
 using Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.Echarts;
 using Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelRealTimeBigHomeWidget;
 using Volo.Abp.AspNetCore.Mvc;

@@ -2,7 +2,6 @@ using Zalvotia.Ics.Face;
 using Microsoft.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
 using Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelUwbOnlineCountHomeWidget;
-using Volo.Abp.AspNetCore.Mvc.UI.Packages.ECharts;
 using Volo.Abp.AspNetCore.Mvc;
 
 namespace Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelUwbOnlineDeviceTableHomeWidget;

@@ -4,7 +4,6 @@ using Zalvotia.Ics.TunnelPositioning.Infos;
 using Microsoft.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
 using Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelUwbOnlineCountHomeWidget;
-using Volo.Abp.AspNetCore.Mvc.UI.Packages.ECharts;
 using Volo.Abp.AspNetCore.Mvc;
 
 namespace Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.TunnelUwbOnlinePersonHomeWidget;

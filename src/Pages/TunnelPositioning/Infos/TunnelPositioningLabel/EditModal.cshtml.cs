@@ -1,4 +1,3 @@
-using Zalvotia.Ics.OrganizationUnit.Web.Pages.OrganizationUnit.Infos.Employees;
 using Zalvotia.Ics.TunnelPositioning.Infos;
 using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
 using Zalvotia.Ics.TunnelPositioning.Web.Pages.TunnelPositioning.Infos.TunnelPositioningLabel.ViewModels;

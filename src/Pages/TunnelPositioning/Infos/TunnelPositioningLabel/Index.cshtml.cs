@@ -1,4 +1,3 @@
-using Zalvotia.Ics.OrganizationUnit.Web.Pages.OrganizationUnit.Infos.Employees;
 using Zalvotia.Ics.OrganizationUnit.Web.Selectors;
 using Zalvotia.Ics.TunnelPositioning.Infos;
 using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;

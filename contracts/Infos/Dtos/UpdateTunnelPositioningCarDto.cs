@@ -1,0 +1,16 @@
+using Zalvotia.Ics.TunnelPositioning.Enums;
+
+namespace Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+
+public class UpdateTunnelPositioningCarDto
+{
+    public string Name { get; set; }
+
+    public TunnelPositioningLeftRight LeftRight { get; set; }
+
+    public TunnelPositioningCarType CarType { get; set; }
+
+    public int Position { get; set; }
+
+    public string Remark { get; set; }
+}

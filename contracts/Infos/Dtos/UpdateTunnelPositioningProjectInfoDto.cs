@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+
+public class UpdateTunnelPositioningProjectInfoDto
+{
+    public string Name { get; set; }
+}

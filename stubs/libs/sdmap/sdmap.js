@@ -1,0 +1,1 @@
+/* Stand-in for the SdMap map SDK, which can't be had here: blank. */

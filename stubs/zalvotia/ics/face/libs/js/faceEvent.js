@@ -1,0 +1,1 @@
+/* Stand-in for the Face module's face event script, which comes from outside this project: blank. */
