@@ -29,6 +29,7 @@ namespace Volo.Abp.AspNetCore.Mvc
         {
             var services = context.Services;
             var localization = services.ExecutePreConfiguredActions<AbpMvcDataAnnotationsLocalizationOptions>();
+            services.AddSingleton(localization);
             services.Replace(ServiceDescriptor.Singleton<IStringLocalizerFactory, JsonStringLocalizerFactory>());
             services.Replace(ServiceDescriptor.Transient(typeof(IStringLocalizer<>), typeof(StringLocalizer<>)));
 

@@ -3,7 +3,9 @@
 // culture. A missing key is shown as itself.
 using System.Collections.Concurrent;
 using System.Text.Json;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Localization;
+using Volo.Abp.AspNetCore.Mvc.Localization;
 
 namespace Volo.Abp.Localization;
 
@@ -43,4 +45,21 @@ public class JsonStringLocalizer : IStringLocalizer
         new LocalizedString(name, string.Format(this[name].Value, arguments), this[name].ResourceNotFound);
 
     public IEnumerable<LocalizedString> GetAllStrings(bool includeParentCultures) => _texts.Select(t => new LocalizedString(t.Key, t.Value));
+}
+
+/// <summary>
+/// The texts of the resources registered for [Display] names, for the browser:
+/// abp.localization.values["TunnelPositioning"] for TunnelPositioningResource.
+/// </summary>
+[Route("Abp/ApplicationLocalizationScript")]
+public class AbpApplicationLocalizationScriptController : Controller
+{
+    [HttpGet]
+    public IActionResult Get([FromServices] AbpMvcDataAnnotationsLocalizationOptions options, [FromServices] IStringLocalizerFactory factory)
+    {
+        var script = string.Concat(options.AssemblyResources.Values.Distinct().Select(resource =>
+            $"abp.localization.values[{JsonSerializer.Serialize(resource.Name.Replace("Resource", ""))}] = " +
+            JsonSerializer.Serialize(factory.Create(resource).GetAllStrings(false).ToDictionary(s => s.Name, s => s.Value)) + ";\n"));
+        return Content(script, "application/javascript");
+    }
 }

@@ -5,6 +5,15 @@ abp.appPath = '/';
 abp.widgets = abp.widgets || {};
 abp.libs = abp.libs || {};
 
+/* Filled by /Abp/ApplicationLocalizationScript; a missing key is shown as itself. */
+abp.localization = { values: {} };
+abp.localization.getResource = function (name) {
+    return function (key) {
+        var texts = abp.localization.values[name] || {};
+        return texts[key] !== undefined ? texts[key] : key;
+    };
+};
+
 /* Loads a modal page with its arguments, posts its form with the antiforgery token it carries,
    closes on success and calls back; a refused post shows its messages in the modal. */
 abp.ModalManager = function (viewUrl) {
