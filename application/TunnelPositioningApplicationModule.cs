@@ -27,8 +27,8 @@ public class TunnelPositioningApplicationModule : AbpModule
 
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        var connectionString = context.Services.GetConfiguration().GetConnectionString("Default");
-        context.Services.AddDbContext<TunnelPositioningDbContext>(options => options.UseSqlite(connectionString));
+        context.Services.AddDbContext<TunnelPositioningDbContext>((serviceProvider, options) =>
+            options.UseSqlite(serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
 
         context.Services.AddAutoMapperObjectMapper<TunnelPositioningApplicationModule>();
         Configure<AbpAutoMapperOptions>(options =>
