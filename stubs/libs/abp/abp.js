@@ -18,14 +18,10 @@ abp.localization.getResource = function (name) {
    closes on success and calls back; a refused post shows its messages in the modal. */
 abp.ModalManager = function (viewUrl) {
     var resultCallbacks = [];
-    var $modal = null;
 
     this.open = function (args) {
         $.get(viewUrl, args || {}, function (html) {
-            if ($modal) {
-                $modal.remove();
-            }
-            $modal = $('<div class="modal fade" tabindex="-1"><div class="modal-dialog"><div class="modal-content"></div></div></div>').appendTo('body');
+            var $modal = $('<div class="modal fade" tabindex="-1"><div class="modal-dialog"><div class="modal-content"></div></div></div>').appendTo('body');
             $modal.find('.modal-content').html(html);
             abp.initEmployeeSelectors($modal);
             var modal = new bootstrap.Modal($modal[0]);
@@ -43,6 +39,9 @@ abp.ModalManager = function (viewUrl) {
                             ? error.validationErrors.map(function (v) { return v.message; }).join(' ')
                             : xhr.statusText);
                     });
+            });
+            $modal.on('hidden.bs.modal', function () {
+                $modal.remove();
             });
             modal.show();
         });
