@@ -94,7 +94,7 @@ public class BigScreenTests
     {
         using var factory = new TunnelPositioningWebFactory();
         var html = WebUtility.HtmlDecode(await factory.Client().GetStringAsync("/Dashboard"));
-        Assert.Contains("data-param-count=\"0\">\n        <h4>隧道定位实时消息</h4>", html.Replace("\r", ""));
+        Assert.Matches("data-param-count=\"0\">\\s*<h4>隧道定位实时消息</h4>", html);
         Assert.Contains("data-widget-name=\"TunnelPositioningSignalRWidget\"", html);
     }
 }

@@ -11,16 +11,12 @@ namespace Volo.Abp.Application.Dtos
     {
         public IReadOnlyList<T> Items { get; set; } = new List<T>();
 
-        public ListResultDto() { }
-
         public ListResultDto(IReadOnlyList<T> items) => Items = items;
     }
 
     public class PagedResultDto<T> : ListResultDto<T>
     {
         public long TotalCount { get; set; }
-
-        public PagedResultDto() { }
 
         public PagedResultDto(long totalCount, IReadOnlyList<T> items) : base(items) => TotalCount = totalCount;
     }

@@ -21,9 +21,7 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 public enum AbpFormControlSize
 {
     Default,
-    Small,
-    Medium,
-    Large
+    Small
 }
 
 [AttributeUsage(AttributeTargets.Property)]
