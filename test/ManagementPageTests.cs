@@ -80,6 +80,7 @@ public class ManagementPageTests : IClassFixture<TunnelPositioningWebFactory>
     {
         var siteName = "Cars" + Guid.NewGuid();
         var site = await _client.CreateSiteAsync(siteName);
+        Assert.Contains(">钻孔台车</option>", WebUtility.HtmlDecode(await _client.GetStringAsync(Pages + "TunnelPositioningCar/CreateModal?infoId=" + site)));
         await PostAsync("TunnelPositioningCar/CreateModal", "?infoId=" + site, new()
             { ["ViewModel.InfoId"] = site.ToString(), ["ViewModel.Name"] = "Jumbo", ["ViewModel.LeftRight"] = "Left", ["ViewModel.CarType"] = "DrillJumbo" });
         await PostAsync("TunnelPositioningCar/CreateModal", "?infoId=" + site, new()

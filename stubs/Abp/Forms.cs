@@ -147,7 +147,7 @@ public class AbpDynamicFormTagHelper : TagHelper
             var localizer = _localizationOptions.DataAnnotationLocalizerProvider(metadata.ContainerType, _localizerFactory);
             var options = Enum.GetNames(metadata.UnderlyingOrModelType).Select(n =>
             {
-                var text = localizer[$"Enum:{metadata.UnderlyingOrModelType.Name}.{n}"];
+                var text = localizer[$"Enum:{metadata.UnderlyingOrModelType.Name}.{Convert.ToInt64(Enum.Parse(metadata.UnderlyingOrModelType, n))}"];
                 return (n, text.ResourceNotFound ? n : text.Value);
             });
             control = Select(selectClass, attributes, (metadata.IsNullableValueType ? new[] { ("", "") } : []).Concat(options), value);
