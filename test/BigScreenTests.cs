@@ -2,6 +2,9 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Zalvotia.Ics.TunnelPositioning.Web.Tests;
 
@@ -54,7 +57,7 @@ public class BigScreenTests
     }
 
     [Fact]
-    public async Task UserInfo_redirects_an_employee_with_a_phone_to_the_portal_else_answers_the_reason()
+    public async Task UserInfo_needs_sign_in_and_redirects_an_employee_with_a_phone_to_the_portal_else_answers_the_reason()
     {
         using var factory = new TunnelPositioningWebFactory();
         var client = factory.Client();
@@ -70,6 +73,12 @@ public class BigScreenTests
         Assert.Equal("电话号码为空", await client.GetStringAsync(page + "3a1f0c1e-0000-4000-8000-000000000003"));
         var unknown = Guid.NewGuid().ToString();
         Assert.Equal(unknown, await client.GetStringAsync(page + unknown));
+
+        // A visitor who has not signed in is sent to sign in, not to the employee's details.
+        var visitor = factory.WithWebHostBuilder(host => host.ConfigureTestServices(services => services.AddAuthentication("Visitor").AddCookie("Visitor")))
+            .CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+        var refused = await visitor.GetAsync(page + "3a1f0c1e-0000-4000-8000-000000000001");
+        Assert.Equal("/Account/Login", refused.Headers.Location!.AbsolutePath);
     }
 
     [Fact]

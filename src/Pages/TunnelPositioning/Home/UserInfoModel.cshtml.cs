@@ -4,11 +4,13 @@ using System.Text;
 using System.Threading.Tasks;
 using Zalvotia.Ics.OrganizationUnit.Employees;
 using Zalvotia.Ics.OrganizationUnit.Employees.Dtos;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
 namespace Zalvotia.Ics.TunnelPositioning.Web.Pages.TunnelPositioning.Home
 {
+    [Authorize]
     public class UserInfoModel : PageModel
     {
         private readonly IEmployeeAppService _employeeAppService;
