@@ -8,11 +8,10 @@ namespace Zalvotia.Ics.TunnelPositioning.Web.Components.TunnelPositioning.Tunnel
     StyleFiles = new[] { "/Components/TunnelPositioning/TunnelPositioningTunnelGasWidget/index.css" })]
 public class TunnelPositioningTunnelGasWidgetViewComponent : AbpViewComponent
 {
-    // Matches the default of the height parameter below; both must be changed together or callers
-    // using the constant get a different size.
+    // The default of the height parameter below, for callers that pass the option explicitly.
     public const string DefaultHeight = "18rem";
 
-    public async Task<IViewComponentResult> InvokeAsync(string height = "18rem")
+    public async Task<IViewComponentResult> InvokeAsync(string height = DefaultHeight)
     {
         var model = new TunnelPositioningTunnelGasWidgetViewModel
         {
