@@ -29,11 +29,11 @@ namespace Zalvotia.Ics.TunnelPositioning.Web.Pages.TunnelPositioning.Infos.Tunne
 
             // The site is loaded so the form can show its name read-only next to the hidden site
             // id.
-            TunnelPositioningInfoDto r = await _infoService.GetAsync(infoId);
+            TunnelPositioningInfoDto info = await _infoService.GetAsync(infoId);
             ViewModel = new CreateTunnelPositioningLabelViewModel
             {
-                InfoId = r.Id,
-                InfoName = r.Name,
+                InfoId = info.Id,
+                InfoName = info.Name,
                 Name = "",
             };
         }
@@ -43,7 +43,7 @@ namespace Zalvotia.Ics.TunnelPositioning.Web.Pages.TunnelPositioning.Infos.Tunne
             var dto = ObjectMapper.Map<CreateTunnelPositioningLabelViewModel, CreateTunnelPositioningLabelDto>(ViewModel);
             // A null Name from the form is sent as an empty string, so the create DTO never
             // carries null here.
-            dto.Name = ViewModel.Name == null ? "" : ViewModel.Name.ToString();
+            dto.Name = ViewModel.Name == null ? "" : ViewModel.Name;
             await _service.CreateAsync(dto);
             // NoContent is returned because the modal is posted by script and closed on success
             // rather than redirected.

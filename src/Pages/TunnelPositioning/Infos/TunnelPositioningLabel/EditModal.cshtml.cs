@@ -37,7 +37,7 @@ namespace Zalvotia.Ics.TunnelPositioning.Web.Pages.TunnelPositioning.Infos.Tunne
         {
             var dto = ObjectMapper.Map<EditTunnelPositioningLabelViewModel, UpdateTunnelPositioningLabelDto>(ViewModel);
             // As on create, a null Name is replaced by an empty string before the update is sent.
-            dto.Name = ViewModel.Name == null ? "" : ViewModel.Name.ToString();
+            dto.Name = ViewModel.Name == null ? "" : ViewModel.Name;
             await _service.UpdateAsync(Id, dto);
             return NoContent();
         }
