@@ -29,9 +29,8 @@ public class TunnelPositioningSignalRWidgetDashboardWidgetComponent : AbstractDa
     /// </summary>
     public override object BuildComponentParamsObject(IHasExtraProperties data)
     {
-        var param = new
+        return new
         {
         };
-        return param;
     }
 }

@@ -41,8 +41,7 @@ namespace Zalvotia.Ics.TunnelPositioning.Web.Pages.TunnelPositioning.Home
             var timestamp = DateTimeOffset.Now.ToUnixTimeSeconds().ToString() + "000";
             var str = $"timestamp={timestamp}&requestCode={mobile}&pk={pk}";
             var key = MD5Encrypt(str);
-            var url = $"{domain}/com.bridgesoft.bims.view.org.UserDetails.d?mobile={mobile}&timestamp={timestamp}&key={key}";
-            return url;
+            return $"{domain}/com.bridgesoft.bims.view.org.UserDetails.d?mobile={mobile}&timestamp={timestamp}&key={key}";
         }
         public string MD5Encrypt(string encryptString)
         {
